@@ -1,0 +1,110 @@
+using Zalvotia.Ics.Production.Localization;
+using Microsoft.Extensions.Localization;
+using System;
+using System.Security.Claims;
+using System.Threading.Tasks;
+using Volo.Abp.UI.Navigation;
+using Microsoft.Extensions.DependencyInjection;
+using Volo.Abp.Users;
+using Volo.Abp.Features;
+
+namespace Zalvotia.Ics.Production.Web.Menus;
+
+public class ProductionAppMenuContributor : IMenuContributor
+{
+    public async Task ConfigureMenuAsync(MenuConfigurationContext context)
+    {
+        if (context.Menu.Name == StandardMenus.Main)
+        {
+            await ConfigureMainMenuAsync(context);
+        }
+
+    }
+    private async Task ConfigureMainMenuAsync(MenuConfigurationContext context)
+    {
+
+        var l = context.GetLocalizer<ProductionResource>();
+        // The project-management entry is dropped from the main menu; TryRemoveMenuItem does
+        // nothing if it is absent.
+        context.Menu.TryRemoveMenuItem("ProjectManagement");
+
+        var prodMenu = new ApplicationMenuItem(
+            "Production",
+            l["Menu:Production"],
+            icon: null,
+            order: 1000
+        );
+
+        // An empty group is never added, so the user sees no bare Production heading without
+        // children.
+        if (prodMenu.Items.Count > 0)
+        {
+            context.Menu.AddItem(prodMenu);
+        }
+    }
+
+    /// <summary>
+    /// Returns a Plans group when the monthly/weekly feature is on, the lone daily-plan item when
+    /// it is off, or null when nothing is granted.
+    /// </summary>
+    private async Task<ApplicationMenuItem?> GetPlanMenuGroupAsync(MenuConfigurationContext context)
+    {
+        var l = context.GetLocalizer<ProductionResource>();
+        var featureChecker = context.ServiceProvider.GetRequiredService<IFeatureChecker>();
+        var dailyPlan = new ApplicationMenuItem(
+                        "Production.Plans.DailyPlan",
+                        l["Menu:DailyPlan"],
+                        url: "/Production/Plans/Daily"
+                    );
+        // The feature flag decides the shape: grouped plan items versus a single daily entry.
+        var monthlyWeeklyPlanIsEnabled = await featureChecker.IsEnabledAsync("Ics.Production.EnableMonthlyWeeklyPlan");
+        if (monthlyWeeklyPlanIsEnabled)
+        {
+            var group = new ApplicationMenuItem(
+                                "Production.Plans",
+                                l["Menu:Plans"],
+                                icon: null
+                            );
+            // The daily plan uses the permission "Production.Plan", not a name with a Daily
+            // prefix.
+            var dailyPlanGranted = await context.IsGrantedAsync("Production.Plan");
+            if (dailyPlanGranted)
+            {
+                group.AddItem(dailyPlan);
+            }
+            var weeklyPlanGranted = await context.IsGrantedAsync("Production.WeeklyPlan");
+            if (weeklyPlanGranted)
+            {
+                group.AddItem(new ApplicationMenuItem(
+                    "Production.Plans.WeeklyPlan",
+                    l["Menu:WeeklyPlan"],
+                    url: "/Production/Plans/Weekly"
+                ));
+            }
+            var monthlyPlanGranted = await context.IsGrantedAsync("Production.MonthlyPlan");
+            if (monthlyPlanGranted)
+            {
+                group.AddItem(new ApplicationMenuItem(
+                    "Production.Plans.MonthlyPlan",
+                    l["Menu:MonthlyPlan"],
+                    url: "/Production/Plans/Monthly"
+                ));
+            }
+            // If none of the three permissions is granted the group is discarded and null is
+            // returned.
+            if (group.Items.Count > 0)
+            {
+                return group;
+            }
+        }
+        else
+        {
+            var dailyPlanGranted = await context.IsGrantedAsync("Production.Plan");
+            if (dailyPlanGranted)
+            {
+                return dailyPlan;
+            }
+        }
+        return null;
+    }
+}

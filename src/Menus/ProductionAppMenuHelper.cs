@@ -1,0 +1,12 @@
+using Zalvotia.Ics.Production.Enums;
+
+namespace Zalvotia.Ics.Production.Web.Menus;
+
+public class ProductionAppMenuHelper
+{
+	public static string GetInspectionUrl(ProductionInspectionType t)
+	{
+		// Uses the enum member name as the path segment, so renaming a member changes its URL.
+		return $"/Production/Inspections/{t}";
+	}
+}

@@ -1,0 +1,20 @@
+using System.Threading.Tasks;
+using Zalvotia.Ics.Production.Web.Pages.Production.Components;
+
+namespace Zalvotia.Ics.Production.Web.Pages.Production.Components.InStorage;
+
+/// <summary>
+/// In-storage list page; Type echoes the optional query value t.
+/// </summary>
+public class IndexModel : ProductionPageModel
+{
+	public string Type { get; set; }
+	public BaseProductionComponentFilterInputViewModel Filter { get; set; }
+
+	public virtual async Task OnGetAsync(string t = "")
+	{
+		// An absent t leaves Type as an empty string, not null.
+		Type = t;
+		await Task.CompletedTask;
+	}
+}

@@ -1,0 +1,18 @@
+using System.Threading.Tasks;
+using Zalvotia.Ics.Production.Web.Pages.Production.Components;
+
+namespace Zalvotia.Ics.Production.Web.Pages.Production.Frameworks;
+
+/// <summary>
+/// Framework list page; its filter is left null.
+/// </summary>
+public class IndexModel : ProductionPageModel
+{
+	public BaseProductionComponentFilterInputViewModel Filter { get; set; }
+
+	public virtual async Task OnGetAsync()
+	{
+		
+		await Task.CompletedTask;
+	}
+}
