@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCoreGeneratedDocument.Components_Production_ComponentInfoWidget_DefaultApp), @"mvc.1.0.view", @"/Components/Production/ComponentInfoWidget/DefaultApp.cshtml")]
 
 namespace AspNetCoreGeneratedDocument
 {

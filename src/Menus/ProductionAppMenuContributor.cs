@@ -5,7 +5,6 @@ using System.Security.Claims;
 using System.Threading.Tasks;
 using Volo.Abp.UI.Navigation;
 using Microsoft.Extensions.DependencyInjection;
-using Volo.Abp.Users;
 using Volo.Abp.Features;
 
 namespace Zalvotia.Ics.Production.Web.Menus;

@@ -4,7 +4,6 @@ using Zalvotia.Ics.Production.Enums;
 using Zalvotia.Ics.Production.Inspections;
 using Zalvotia.Ics.Production.Web.Pages.Production.Inspections.Binding.ViewModels;
 using  Microsoft.AspNetCore.Mvc;
-using Volo.Abp.AspNetCore.Mvc.Validation;
 
 namespace Zalvotia.Ics.Production.Web.Pages.Production.Inspections.Binding;
 

@@ -1,0 +1,13 @@
+using Zalvotia.Ics.Production.Enums;
+
+namespace Zalvotia.Ics.Production.Inspections;
+
+public class ProductionInspectionBinding
+{
+    public Guid Id { get; set; }
+    public Guid ComponentId { get; set; }
+    public DateTime RecordTime { get; set; }
+    public string Position { get; set; }
+    public ProductionInspectionState State { get; set; }
+    public string Remark { get; set; }
+}

@@ -1,0 +1,12 @@
+// Stand-in for ABP's Volo.Abp.Ddd.Application.Contracts package (not served here): a list answer.
+namespace Volo.Abp.Application.Dtos;
+
+public class ListResultDto<T>
+{
+    public IReadOnlyList<T> Items { get; set; }
+
+    public ListResultDto(IReadOnlyList<T> items)
+    {
+        Items = items;
+    }
+}

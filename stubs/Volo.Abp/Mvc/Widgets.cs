@@ -1,0 +1,43 @@
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Widgets package (not served here): the theme layout links
+// the files of each widget a page renders.
+using System.Reflection;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.ViewComponents;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Volo.Abp.AspNetCore.Mvc.UI.Widgets;
+
+[AttributeUsage(AttributeTargets.Class)]
+public class WidgetAttribute : Attribute
+{
+    public string[] StyleFiles { get; set; } = [];
+
+    public string[] ScriptFiles { get; set; } = [];
+}
+
+/// <summary>
+/// Creates view components and records the widgets among them in the request's items.
+/// </summary>
+public class WidgetViewComponentActivator : IViewComponentActivator
+{
+    public object Create(ViewComponentContext context)
+    {
+        var type = context.ViewComponentDescriptor.TypeInfo.AsType();
+        if (type.GetCustomAttribute<WidgetAttribute>() is { } widget)
+        {
+            var items = context.ViewContext.HttpContext.Items;
+            ((List<WidgetAttribute>)(items[typeof(WidgetAttribute)] ??= new List<WidgetAttribute>())).Add(widget);
+        }
+        var component = ActivatorUtilities.CreateInstance(context.ViewContext.HttpContext.RequestServices, type);
+        if (component is ViewComponent viewComponent)
+        {
+            viewComponent.ViewComponentContext = context;
+        }
+        return component;
+    }
+
+    public void Release(ViewComponentContext context, object viewComponent)
+    {
+        (viewComponent as IDisposable)?.Dispose();
+    }
+}
