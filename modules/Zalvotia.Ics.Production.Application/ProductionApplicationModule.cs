@@ -1,13 +1,12 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using Volo.Abp.AutoMapper;
 using Volo.Abp.Modularity;
 using Zalvotia.Ics.Production.EntityFrameworkCore;
 
 namespace Zalvotia.Ics.Production;
 
-[DependsOn(typeof(ProductionApplicationContractsModule), typeof(AbpAutoMapperModule))]
+[DependsOn(typeof(ProductionApplicationContractsModule))]
 public class ProductionApplicationModule : AbpModule
 {
     public override void PreConfigureServices(ServiceConfigurationContext context)
@@ -22,10 +21,5 @@ public class ProductionApplicationModule : AbpModule
     {
         context.Services.AddDbContext<ProductionDbContext>((provider, options) =>
             options.UseSqlite(provider.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
-        context.Services.AddAutoMapperObjectMapper<ProductionApplicationModule>();
-        Configure<AbpAutoMapperOptions>(options =>
-        {
-            options.AddMaps<ProductionApplicationModule>();
-        });
     }
 }

@@ -1,5 +1,4 @@
-// Stand-in for the ProjectManagement module of this system (not part of this repository): projects are read
-// from settings `ProjectManagement:Projects` (Id, Name, Category).
+// Stand-in for this system's ProjectManagement module: projects from settings `ProjectManagement:Projects`.
 using Microsoft.Extensions.Configuration;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.DependencyInjection;

@@ -1,4 +1,4 @@
-// Stand-in for the SteamCuring module of this system (not part of this repository): its contracts module.
+// Stand-in for this system's SteamCuring module: its contracts module.
 using Volo.Abp.Modularity;
 
 namespace Zalvotia.Ics.SteamCuring;

@@ -1,8 +1,5 @@
 namespace Zalvotia.Ics.Production.Enums;
 
-/// <summary>
-/// The production stage a component has completed, in order.
-/// </summary>
 public enum ProductionComponentRequestStatus
 {
     None,

@@ -1,16 +1,21 @@
+using System.Linq.Expressions;
 using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.DependencyInjection;
-using Volo.Abp.ObjectMapping;
 using Zalvotia.Ics.Production.Components.Dtos;
 using Zalvotia.Ics.Production.EntityFrameworkCore;
-using Zalvotia.Ics.Production.Enums;
+using static Zalvotia.Ics.Production.Enums.ProductionComponentRequestStatus;
 
 namespace Zalvotia.Ics.Production.Components;
 
-public class ProductionComponentAppService(ProductionDbContext dbContext, IObjectMapper objectMapper)
-    : IProductionComponentAppService, ITransientDependency
+public class ProductionComponentAppService(ProductionDbContext dbContext) : IProductionComponentAppService, ITransientDependency
 {
+    private static readonly Expression<Func<ProductionComponent, ProductionComponentDto>> ToDto = c => new ProductionComponentDto
+    {
+        Id = c.Id, ProjectId = c.ProjectId, ProjectName = c.ProjectName, No = c.No, Pile = c.Pile, StraddleType = c.StraddleType,
+        Length = c.Length, YZHP = c.YZHP, SJJXZH = c.SJJXZH, SJJDZH = c.SJJDZH, XBJZ = c.XBJZ, Remark = c.Remark, Status = c.Status,
+    };
+
     public async Task<ListResultDto<ProductionComponentDto>> GetListAsync(ProductionComponentGetListInput input)
     {
         var query = dbContext.ProductionComponents.AsQueryable();
@@ -26,13 +31,12 @@ public class ProductionComponentAppService(ProductionDbContext dbContext, IObjec
         {
             query = query.Where(c => c.No.Contains(input.No));
         }
-        var components = await query.OrderBy(c => c.No).ToListAsync();
-        return new ListResultDto<ProductionComponentDto>(objectMapper.Map<List<ProductionComponent>, List<ProductionComponentDto>>(components));
+        return new ListResultDto<ProductionComponentDto>(await query.OrderBy(c => c.No).Select(ToDto).ToListAsync());
     }
 
     public async Task<ProductionComponentDto> GetAsync(Guid id)
     {
-        return objectMapper.Map<ProductionComponent, ProductionComponentDto>(await dbContext.ProductionComponents.SingleAsync(c => c.Id == id));
+        return await dbContext.ProductionComponents.Where(c => c.Id == id).Select(ToDto).SingleAsync();
     }
 
     public async Task<ProductionComponentAllCountReportDto> GetCountReportListAsync()
@@ -43,11 +47,11 @@ public class ProductionComponentAppService(ProductionDbContext dbContext, IObjec
         return new ProductionComponentAllCountReportDto
         {
             TotalCount = counts.Values.Sum(),
-            BindingCompletedCount = counts.GetValueOrDefault(ProductionComponentRequestStatus.Binding_Completed),
-            FrameworkCompletedCount = counts.GetValueOrDefault(ProductionComponentRequestStatus.Framework_Completed),
-            SteamCuringCompletedCount = counts.GetValueOrDefault(ProductionComponentRequestStatus.SteamCuring_Completed),
-            InStorageCompletedCount = counts.GetValueOrDefault(ProductionComponentRequestStatus.InStorage_Completed),
-            OutStorageCompletedCount = counts.GetValueOrDefault(ProductionComponentRequestStatus.OutStorage_Completed),
+            BindingCompletedCount = counts.GetValueOrDefault(Binding_Completed),
+            FrameworkCompletedCount = counts.GetValueOrDefault(Framework_Completed),
+            SteamCuringCompletedCount = counts.GetValueOrDefault(SteamCuring_Completed),
+            InStorageCompletedCount = counts.GetValueOrDefault(InStorage_Completed),
+            OutStorageCompletedCount = counts.GetValueOrDefault(OutStorage_Completed),
         };
     }
 }

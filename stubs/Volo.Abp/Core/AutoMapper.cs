@@ -1,5 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AutoMapper and Volo.Abp.ObjectMapping packages (not served here): hands the
-// mapping to AutoMapper.
+// Stand-in for ABP's Volo.Abp.AutoMapper and Volo.Abp.ObjectMapping packages: hands on to AutoMapper.
 using System.Reflection;
 using AutoMapper;
 using Microsoft.Extensions.DependencyInjection;
@@ -19,18 +18,9 @@ namespace Volo.Abp.AutoMapper
 {
     public class AbpAutoMapperOptions
     {
-        public List<Assembly> Assemblies { get; } = new();
+        public Dictionary<Assembly, bool> Maps { get; } = new();
 
-        public List<Assembly> ValidatedAssemblies { get; } = new();
-
-        public void AddMaps<TModule>(bool validate = false)
-        {
-            Assemblies.Add(typeof(TModule).Assembly);
-            if (validate)
-            {
-                ValidatedAssemblies.Add(typeof(TModule).Assembly);
-            }
-        }
+        public void AddMaps<TModule>(bool validate = false) => Maps[typeof(TModule).Assembly] = validate;
     }
 
     public class AbpAutoMapperModule : AbpModule
@@ -39,9 +29,9 @@ namespace Volo.Abp.AutoMapper
         {
             context.Services.AddSingleton<IMapper>(provider =>
             {
-                var options = provider.GetRequiredService<IOptions<AbpAutoMapperOptions>>().Value;
-                new MapperConfiguration(config => config.AddMaps(options.ValidatedAssemblies)).AssertConfigurationIsValid();
-                return new MapperConfiguration(config => config.AddMaps(options.Assemblies)).CreateMapper();
+                var maps = provider.GetRequiredService<IOptions<AbpAutoMapperOptions>>().Value.Maps;
+                new MapperConfiguration(config => config.AddMaps(maps.Where(m => m.Value).Select(m => m.Key))).AssertConfigurationIsValid();
+                return new MapperConfiguration(config => config.AddMaps(maps.Keys)).CreateMapper();
             });
         }
 

@@ -1,5 +1,4 @@
-// Stand-in for ABP's Volo.Abp.Features package (not served here): a feature is on when settings say
-// `Features:<name>` is true.
+// Stand-in for ABP's Volo.Abp.Features package: a feature is on when setting `Features:<name>` is true.
 using Microsoft.Extensions.Configuration;
 using Volo.Abp.DependencyInjection;
 

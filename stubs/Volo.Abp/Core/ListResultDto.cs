@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.Ddd.Application.Contracts package (not served here): a list answer.
+// Stand-in for ABP's Volo.Abp.Ddd.Application.Contracts package: a list answer.
 namespace Volo.Abp.Application.Dtos;
 
 public class ListResultDto<T>

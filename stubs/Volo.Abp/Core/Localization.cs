@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.Localization package (not served here): a resource key to look up later.
+// Stand-in for ABP's Volo.Abp.Localization package: a resource key to look up later.
 namespace Volo.Abp.Localization;
 
 public class LocalizableString

@@ -1,5 +1,4 @@
-// Stand-in for ABP's Volo.Abp.UI.Navigation package (not served here): menus built by the registered
-// contributors; permissions are the signed-in user's permission claims.
+// Stand-in for ABP's Volo.Abp.UI.Navigation package: menus from the registered contributors.
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
@@ -41,10 +40,6 @@ public class ApplicationMenuItem(string name, string displayName, string url = n
     public string DisplayName { get; } = displayName;
 
     public string Url { get; } = url;
-
-    public string Icon { get; } = icon;
-
-    public int Order { get; } = order;
 
     public List<ApplicationMenuItem> Items { get; } = new();
 

@@ -1,5 +1,4 @@
-// Stand-in for ABP's Volo.Abp.VirtualFileSystem package (not served here): the embedded files of a module,
-// found by their path below the module's namespace; the host serves them.
+// Stand-in for ABP's Volo.Abp.VirtualFileSystem package: a module's embedded files, which the host serves.
 using Microsoft.Extensions.FileProviders;
 
 namespace Volo.Abp.VirtualFileSystem;

@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc package (not served here): adds a module's assembly to MVC once.
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc package: adds a module's assembly to MVC once.
 using System.Reflection;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
 

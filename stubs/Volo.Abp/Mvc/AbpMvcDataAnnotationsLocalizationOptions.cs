@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc package (not served here): data-annotation localization options.
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc package: data-annotation localization options.
 using System.Reflection;
 
 namespace Volo.Abp.AspNetCore.Mvc.Localization;

@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI package (not served here): the page model base.
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI package: the page model base.
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.Extensions.DependencyInjection;

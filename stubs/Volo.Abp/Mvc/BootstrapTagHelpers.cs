@@ -1,5 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Bootstrap package (not served here): the attributes and
-// tag helpers this project names. The views here are plain HTML, so they only mark members.
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Bootstrap package: markers only, as the views are plain HTML.
 using Microsoft.AspNetCore.Razor.TagHelpers;
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form

@@ -1,5 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Widgets package (not served here): the theme layout links
-// the files of each widget a page renders.
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Widgets package: the layout links the rendered widgets' files.
 using System.Reflection;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ViewComponents;
@@ -15,9 +14,6 @@ public class WidgetAttribute : Attribute
     public string[] ScriptFiles { get; set; } = [];
 }
 
-/// <summary>
-/// Creates view components and records the widgets among them in the request's items.
-/// </summary>
 public class WidgetViewComponentActivator : IViewComponentActivator
 {
     public object Create(ViewComponentContext context)

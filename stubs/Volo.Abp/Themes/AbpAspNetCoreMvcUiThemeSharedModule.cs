@@ -1,5 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared package (not served here): sets up MVC,
-// localization and the view component activator that the plain theme needs.
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared package: sets up MVC and localization.
 using Microsoft.AspNetCore.Mvc.ViewComponents;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.AspNetCore.Mvc.UI.Widgets;

@@ -1,5 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Theming package (not served here): one plain theme whose
-// every layout is its application layout.
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.Theming package: one plain theme with one layout.
 using Volo.Abp.DependencyInjection;
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.Theming;

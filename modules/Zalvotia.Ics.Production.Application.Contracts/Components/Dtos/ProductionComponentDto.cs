@@ -23,9 +23,6 @@ public class ProductionComponentGetListInput
 {
     public ProductionComponentRequestStatus? Status { get; set; }
     public Guid? ProjectId { get; set; }
-    /// <summary>
-    /// Matches components whose No contains this text.
-    /// </summary>
     public string No { get; set; }
 }
 

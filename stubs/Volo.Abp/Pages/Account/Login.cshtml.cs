@@ -1,5 +1,4 @@
-// Stand-in for ABP's account module and identity server (not served here): signs in any user name, with
-// one permission claim for each entry of settings `Permissions:<userName>`; no password.
+// Stand-in for ABP's account module: any user name signs in, with a claim per entry of `Permissions:<userName>`.
 using System.Security.Claims;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Authentication.Cookies;

@@ -4,9 +4,6 @@ using Zalvotia.Ics.Production.Components;
 
 namespace Zalvotia.Ics.Production.Web.Components.Production.ComponentInfoWidget;
 
-/// <summary>
-/// Shows one component's information; the web module that hosts it sets the view it renders.
-/// </summary>
 public class ComponentInfoWidgetViewComponent : AbpViewComponent
 {
     public static string ViewName { get; set; }
