@@ -2,6 +2,8 @@ using AutoMapper;
 using Volo.Abp.AutoMapper;
 using Zalvotia.Ics.Production.Localization;
 using Volo.Abp.Localization;
+using Zalvotia.Ics.Production.Inspections.Dtos;
+using Zalvotia.Ics.Production.Web.Pages.Production.Inspections.Binding.ViewModels;
 
 namespace Zalvotia.Ics.Production.Web;
 
@@ -9,6 +11,7 @@ public class ProductionWebAppAutoMapperProfile : Profile
 {
     public ProductionWebAppAutoMapperProfile()
     {
+        CreateMap<SubmitProductionInspectionBindingViewModel, CreateProductionInspectionBindingDto>();
     }
 
     /// <summary>

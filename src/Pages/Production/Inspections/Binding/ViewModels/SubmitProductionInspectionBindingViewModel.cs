@@ -22,7 +22,7 @@ public class SubmitProductionInspectionBindingViewModel
 		get=>_recordTime;
 		// Drops sub-second ticks and keeps the incoming Kind, so 10:15:30.789 is stored as
 		// 10:15:30.
-		set => _recordTime = new DateTime(value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second);
+		set => _recordTime = new DateTime(value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, value.Kind);
 	}
 
 	[Display(Name = "ProductionInspectionPosition")]
