@@ -33,6 +33,11 @@ public class ProductionAppMenuContributor : IMenuContributor
             icon: null,
             order: 1000
         );
+        var planMenu = await GetPlanMenuGroupAsync(context);
+        if (planMenu != null)
+        {
+            prodMenu.AddItem(planMenu);
+        }
 
         // An empty group is never added, so the user sees no bare Production heading without
         // children.
