@@ -3,7 +3,7 @@ namespace Volo.Abp.Application.Dtos;
 
 public class ListResultDto<T>
 {
-    public IReadOnlyList<T> Items { get; set; }
+    public IReadOnlyList<T> Items { get; }
 
     public ListResultDto(IReadOnlyList<T> items)
     {
