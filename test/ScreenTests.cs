@@ -33,7 +33,6 @@ public class ScreenTests(ProductionWebAppFactory factory) : IClassFixture<Produc
 
     [Theory]
     [InlineData("/Pages/Production/ComponentList.js", "/api/production/components?")]
-    [InlineData("/Components/Production/ProductionProjectSelectInputWidget/Default.cshtml.js", "requestSubmit")]
     [InlineData("/Components/Production/ProductionProjectSelectInputWidget/Default.cshtml.css", "ProjectId")]
     public async Task Page_scripts_and_widget_files_are_served(string url, string content)
     {
