@@ -61,8 +61,7 @@ public class ProductionAppMenuContributor : IMenuContributor
                         url: "/Production/Plans/Daily"
                     );
         // The feature flag decides the shape: grouped plan items versus a single daily entry.
-        var monthlyWeeklyPlanIsEnabled = await featureChecker.IsEnabledAsync("Ics.Production.EnableMonthlyWeeklyPlan");
-        if (monthlyWeeklyPlanIsEnabled)
+        if (await featureChecker.IsEnabledAsync("Ics.Production.EnableMonthlyWeeklyPlan"))
         {
             var group = new ApplicationMenuItem(
                                 "Production.Plans",
@@ -71,13 +70,11 @@ public class ProductionAppMenuContributor : IMenuContributor
                             );
             // The daily plan uses the permission "Production.Plan", not a name with a Daily
             // prefix.
-            var dailyPlanGranted = await context.IsGrantedAsync("Production.Plan");
-            if (dailyPlanGranted)
+            if (await context.IsGrantedAsync("Production.Plan"))
             {
                 group.AddItem(dailyPlan);
             }
-            var weeklyPlanGranted = await context.IsGrantedAsync("Production.WeeklyPlan");
-            if (weeklyPlanGranted)
+            if (await context.IsGrantedAsync("Production.WeeklyPlan"))
             {
                 group.AddItem(new ApplicationMenuItem(
                     "Production.Plans.WeeklyPlan",
@@ -85,8 +82,7 @@ public class ProductionAppMenuContributor : IMenuContributor
                     url: "/Production/Plans/Weekly"
                 ));
             }
-            var monthlyPlanGranted = await context.IsGrantedAsync("Production.MonthlyPlan");
-            if (monthlyPlanGranted)
+            if (await context.IsGrantedAsync("Production.MonthlyPlan"))
             {
                 group.AddItem(new ApplicationMenuItem(
                     "Production.Plans.MonthlyPlan",
@@ -103,8 +99,7 @@ public class ProductionAppMenuContributor : IMenuContributor
         }
         else
         {
-            var dailyPlanGranted = await context.IsGrantedAsync("Production.Plan");
-            if (dailyPlanGranted)
+            if (await context.IsGrantedAsync("Production.Plan"))
             {
                 return dailyPlan;
             }
