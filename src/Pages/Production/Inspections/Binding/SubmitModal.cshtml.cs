@@ -1,7 +1,9 @@
 using System;
 using System.Threading.Tasks;
+using Zalvotia.Ics.Production.Components.Dtos;
 using Zalvotia.Ics.Production.Enums;
 using Zalvotia.Ics.Production.Inspections;
+using Zalvotia.Ics.Production.Inspections.Dtos;
 using Zalvotia.Ics.Production.Web.Pages.Production.Inspections.Binding.ViewModels;
 using  Microsoft.AspNetCore.Mvc;
 
@@ -18,7 +20,7 @@ public class SubmitModalModel : ProductionPageModel
     [BindProperty]
     public SubmitProductionInspectionBindingViewModel ViewModel { get; set; }
     
-    public Zalvotia.Ics.Production.Components.Dtos.ProductionComponentDto ComponentDto { get; set; }
+    public ProductionComponentDto ComponentDto { get; set; }
 
     public SubmitModalModel(IProductionInspectionBindingAppService service)
     {
@@ -40,8 +42,7 @@ public class SubmitModalModel : ProductionPageModel
     public virtual async Task<IActionResult> OnPostAsync()
     {
         // Only the bound view model is mapped; ComponentDto is never filled here.
-        Zalvotia.Ics.Production.Inspections.Dtos.CreateProductionInspectionBindingDto input = ObjectMapper.Map<SubmitProductionInspectionBindingViewModel, Zalvotia.Ics.Production.Inspections.Dtos.CreateProductionInspectionBindingDto>(this.ViewModel);
-        await _service.CreateAsync(input);
+        await _service.CreateAsync(ObjectMapper.Map<SubmitProductionInspectionBindingViewModel, CreateProductionInspectionBindingDto>(ViewModel));
         // An empty 204 response lets the calling modal script close the dialog without rendering a
         // page.
         return NoContent();
