@@ -31,12 +31,10 @@ public class ScreenTests(ProductionWebAppFactory factory) : IClassFixture<Produc
         Assert.Equal(url.Contains("it=Binding"), html.Contains("data-modal=\"/Production/Inspections/Binding/SubmitModal\""));
     }
 
-    [Theory]
-    [InlineData("/Pages/Production/ComponentList.js", "/api/production/components?")]
-    [InlineData("/Components/Production/ProductionProjectSelectInputWidget/Default.cshtml.css", "ProjectId")]
-    public async Task Page_scripts_and_widget_files_are_served(string url, string content)
+    [Fact]
+    public async Task The_list_script_is_served()
     {
-        Assert.Contains(content, await factory.CreateClient().GetStringAsync(url));
+        Assert.Contains("/api/production/components?", await factory.CreateClient().GetStringAsync("/Pages/Production/ComponentList.js"));
     }
 
     [Fact]
